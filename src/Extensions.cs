@@ -41,13 +41,13 @@ namespace PelvoTix
         public static string PadL(this string val, int len)
         {
             val = val.PadLeft(len);
-            if (val.Length > len) val = val.Substring(0, len - 1);
+            if (val.Length > len) val = val.Substring(0, len);
             return val;
         }
         public static string PadR(this string val, int len)
         {
             val = val.PadRight(len);
-            if (val.Length > len) val = val.Substring(0, len - 1);
+            if (val.Length > len) val = val.Substring(0, len);
             return val;
 
         }
