@@ -7,7 +7,8 @@ namespace PelvoTix
     public class Tests
     {
         // a user id of each test's own, so that runs don't meet
-        static int NewUser() { return new Random().Next(1000000, int.MaxValue - 1); }
+        static readonly Random Ids = new Random();
+        static int NewUser() { return Ids.Next(1000000, int.MaxValue - 1); }
 
         static ClsData File(int user, string name, int duration)
         {
