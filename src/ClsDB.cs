@@ -50,10 +50,9 @@ namespace PelvoTix
         {
             using (BELVIFENEntities db = new BELVIFENEntities())
             {
-                int Uid = UserID;
                 DateTime dtS = DtFrom.AbsoluteStart(), dtE = DtTo.AbsoluteEnd();
                 List<ClsRptData> lst = db.FileLists
-                    .Where(b => b.UserID == Uid && b.Date >= dtS && b.Date <= dtE)
+                    .Where(b => b.UserID == UserID && b.Date >= dtS && b.Date <= dtE)
                     .Select(a => new
                     {
                         a.FileName,
